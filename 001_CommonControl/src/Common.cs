@@ -28,6 +28,30 @@ namespace CommonControl
         private const int MaxPwdLen = 16;
 
         /// <summary>
+        /// ログ明細情報の見出し（操作後・操作前・PDFパスワード・出力ファイル）
+        /// </summary>
+        public const string TIT_ITEM = "[ITEM]";
+        public const string TIT_BEFR = "[BEF]";
+        public const string TIT_KEY = "[KEY]";
+        public const string TIT_OFILE = "[OFILE]";
+
+        /// <summary>
+        /// ログ明細情報の区切文字(カンマ)
+        /// </summary>
+        public const string TIT_COMA = ",";
+        public const char SP_COMA = ',';
+
+        /// <summary>
+        /// 表示モード：個人・法人番号の両方（区分による絞込みなし）
+        /// </summary>
+        public const int KBF_KANJ = 2;
+
+        /// <summary>
+        /// ログ検索の最大表示件数
+        /// </summary>
+        public const int MAX_DSPLN = 1000;
+
+        /// <summary>
         /// 任意メッセージ用辞書
         /// 置換する文字列は<N>にて指定
         /// </summary>

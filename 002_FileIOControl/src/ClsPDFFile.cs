@@ -193,7 +193,7 @@ namespace FileIOControl
 										
 										//文字色
 										string strColor = stOstr.Color;
-										BaseColor clrString = BaseColor.BLACK;
+										BaseColor clrString = BaseColor.Black;
 										// An empty colour name, like an unknown one, gives black.
 										if (strColor.Length == 0)
 										{
@@ -202,46 +202,46 @@ namespace FileIOControl
 										switch (strColor)
 										{
 											case "BLACK":
-												clrString = BaseColor.BLACK;
+												clrString = BaseColor.Black;
 												break;
 											case "BLUE":
-												clrString = BaseColor.BLUE;
+												clrString = BaseColor.Blue;
 												break;
 											case "CYAN":
-												clrString = BaseColor.CYAN;
+												clrString = BaseColor.Cyan;
 												break;
 											case "DARK_GRAY":
-												clrString = BaseColor.DARK_GRAY;
+												clrString = BaseColor.DarkGray;
 												break;
 											case "LIGHT_GRAY":
-												clrString = BaseColor.LIGHT_GRAY;
+												clrString = BaseColor.LightGray;
 												break;
 											case "GRAY":
-												clrString = BaseColor.GRAY;
+												clrString = BaseColor.Gray;
 												break;
 											case "GREEN":
-												clrString = BaseColor.GREEN;
+												clrString = BaseColor.Green;
 												break;
 											case "MAGENTA":
-												clrString = BaseColor.MAGENTA;
+												clrString = BaseColor.Magenta;
 												break;
 											case "ORANGE":
-												clrString = BaseColor.ORANGE;
+												clrString = BaseColor.Orange;
 												break;
 											case "PINK":
-												clrString = BaseColor.PINK;
+												clrString = BaseColor.Pink;
 												break;
 											case "RED":
-												clrString = BaseColor.RED;
+												clrString = BaseColor.Red;
 												break;
 											case "WHITE":
-												clrString = BaseColor.WHITE;
+												clrString = BaseColor.White;
 												break;
 											case "YELLOW":
-												clrString = BaseColor.YELLOW;
+												clrString = BaseColor.Yellow;
 												break;
 											default:
-												clrString = BaseColor.BLACK;
+												clrString = BaseColor.Black;
 												break;
 										}
 										cb.SetColorFill(clrString);
@@ -415,7 +415,7 @@ namespace FileIOControl
                 FontFactory.RegisterDirectories();
 			    Font fonttitle = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 20);
 			    Font fontNomal = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 16);
-			    Font fontBlueBigger = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, 20, Font.NORMAL, BaseColor.BLUE);
+			    Font fontBlueBigger = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, 20, Font.NORMAL, BaseColor.Blue);
                 PdfWriter.GetInstance(document, new FileStream(outfilepath, FileMode.Create));
                 document.Open();
 				document.Add(new Paragraph("　　　　　　　　個人番号廃棄証明書", fonttitle));

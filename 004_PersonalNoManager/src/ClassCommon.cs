@@ -26,7 +26,7 @@ namespace PersonalNoManager
 
         public const string PGMFOLER = "BrivaVel";// 編集対象
         public const string PDFOUTDEFFOLER = "DEF";
-        public const string CRIPTKEY = "<CRYPT_KEY_PLACEHOLDER>";// 独自暗号キー
+        public const string CRIPTKEY = "PNM#CriptKey2016";// 独自暗号キー
         
         public const int WM_DEVICECHANGE = 0x0219;    // 0x219 外部メディアデバイスチェンジ(デフォルト値)
         public const string LOG_SEPARATOR = ",";      // カンマ
@@ -473,10 +473,7 @@ namespace PersonalNoManager
                 outObj.MyNumber = inObj.MyNumber;
                 outObj.ConfirmationType = inObj.ConfirmationType;
                 outObj.PictureFile = inObj.PictureFile;
-                if (outObj.AppendDetail == null)
-                {
-                    outObj.AppendDetail = new List<PersonalNoAppendDetailInfo>();
-                }
+                outObj.AppendDetail = new List<PersonalNoAppendDetailInfo>();
                 if (inObj.AppendDetail != null)
                 {
                     foreach (var item in inObj.AppendDetail)

@@ -367,9 +367,9 @@ namespace PersonalNoManager
             //排他制御
             switch (mainModeType)
             {
-                // Every main mode except init hides the certificate button here. This runs after
+                // Every main mode except mynumber hides the certificate button here. This runs after
                 // all earlier visibility decisions, so it has the last word.
-                case enumActionModeType.init:
+                case enumActionModeType.mynumber:
                     break;
                 default:
                     button_OutCertificate.Visible = false;

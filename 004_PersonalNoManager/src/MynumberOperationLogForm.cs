@@ -403,7 +403,7 @@ namespace PersonalNoManager
                 // the stored text is returned unchanged.
                 aSzPDFPsw = aSzPDFPsw.Replace(",", "") ;        //区切文字で分割された場合の考慮
                 if (!string.IsNullOrEmpty(aSzPDFPsw)
-                     && Common.DecryptStr(aSzPDFPsw, ref szDec, "<DECRYPT_KEY>"))
+                     && Common.DecryptStr(aSzPDFPsw, ref szDec, ClassCommon.CRIPTKEY))
                 {
                     aSzPDFPsw = szDec;
                 }
@@ -678,7 +678,7 @@ namespace PersonalNoManager
                     }
 
                     //暗号解除
-                    if (!Common.DecryptStr(szMesg, ref szErrMsg, "<DECRYPT_KEY>"))
+                    if (!Common.DecryptStr(szMesg, ref szErrMsg, ClassCommon.CRIPTKEY))
                     {
                         ClassCommon.ShowErrorMessage(Common.GetLastErrorMesssage());
                     }

@@ -66,8 +66,8 @@ namespace PersonalNoManager
             this.Text = ClassCommonExtendTestClass.ToEnumActionModeTypeName(emType) + "の利用(PDF出力)";
             // 詳細情報の補完部分
             string szSubInfoText = "";
-            // The honorific さん is added only in HowToOpen mode.
-            if (emType == enumActionModeType.HowToOpen)
+            // The honorific さん is added only in mynumber mode.
+            if (emType == enumActionModeType.mynumber)
                 szSubInfoText = "さんの" + ClassCommonExtendTestClass.ToEnumActionModeTypeName(emType) + "を、";
             else
                 szSubInfoText = "の" + ClassCommonExtendTestClass.ToEnumActionModeTypeName(emType) + "を、";
@@ -502,7 +502,7 @@ namespace PersonalNoManager
                 //   帳票によっては不正に弾かれて出力されない。）
                 foreach (OstrModel wOstObj in BfomObj.Ostr)
                 {
-                    // Only number attributes with EditType editInput are padded. Other items,
+                    // Only number attributes with EditType zeroRemove are padded. Other items,
                     // including the attribute-99 item, pass through unchanged.
                     switch ((enumAttribType)wOstObj.AttribType)
                     {
@@ -510,7 +510,7 @@ namespace PersonalNoManager
                         case enumAttribType.myNumberAppend:
                         case enumAttribType.supportNumber:
                         case enumAttribType.adminMyNumber:
-                            if (wOstObj.EditType == (int)enumEditType.editInput)
+                            if (wOstObj.EditType == (int)enumOutEditType.zeroRemove)
                             {
                                 if (!string.IsNullOrEmpty(wOstObj.Data))
                                 {
@@ -552,7 +552,7 @@ namespace PersonalNoManager
                 // The password is encrypted only for the log. With no password, szSecPWDenc stays
                 // empty and is logged that way.
                 if ((!string.IsNullOrEmpty(szSecPWD))
-                    && (!Common.EncryptStr(szSecPWD, ref szSecPWDenc, "PASSPHRASE_PLACEHOLDER")))
+                    && (!Common.EncryptStr(szSecPWD, ref szSecPWDenc, ClassCommon.CRIPTKEY)))
                 {
                     errorFlag = true;
                     errMsg = Common.GetLastErrorMesssage();
@@ -636,7 +636,7 @@ namespace PersonalNoManager
                 string szPersonalName4Log = "";
                 // If name encryption fails, an error is shown, but the log line is still written
                 // with an empty name field.
-                if (Common.EncryptStr(wPnfObj.Name, ref szEncName, "PASSPHRASE_PLACEHOLDER"))
+                if (Common.EncryptStr(wPnfObj.Name, ref szEncName, ClassCommon.CRIPTKEY))
                 {
                     // 名前と出力帳票名を追加
                     szPersonalName4Log = szEncName + "," + BfomObj.Formname;
@@ -649,7 +649,7 @@ namespace PersonalNoManager
 
                 // ログの出力
                 ClsLogCtl.LogWriteOpe(
-                        (Int32)enumLOG.OpeType.OutputPDF
+                        (Int32)enumOpeModeType.pdfoutMode
                         , szPersonalName4Log
                         , szLogPersonalDetail
                         , szSecPWDenc
@@ -926,15 +926,15 @@ namespace PersonalNoManager
                                 // 事業者管理（法人で伝達済み番号） // 先頭が「0」、「0」が開始されているかどうか
                                 string tmpMyNum = Program.BscSet.PrCoNum;
                                 // For the private kind, the stored number gets a leading "0", and
-                                // EditType is forced to editInput so that the zero padding in
+                                // EditType is forced to zeroRemove so that the zero padding in
                                 // button_OK_Click applies to it.
-                                if (Program.BscSet.PrCoKind == (int)enumMSdata.Private)
+                                if (Program.BscSet.PrCoKind == (int)enumActionModeType.mynumber)
                                 {
                                     tmpMyNum = "0" + Program.BscSet.PrCoNum;
-                                    if (ostrObj.EditType == (int)enumEditType.none)
+                                    if (ostrObj.EditType == (int)enumOutEditType.none)
                                     {
                                         // 0埋めがされなくなるので、無理矢理強制
-                                        ostrObj.EditType = (int)enumEditType.editInput;
+                                        ostrObj.EditType = (int)enumOutEditType.zeroRemove;
                                     }
                                 }
                                 // For other kinds, PrCoNum is written exactly as stored.
