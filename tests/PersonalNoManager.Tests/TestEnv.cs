@@ -52,9 +52,12 @@ namespace PersonalNoManager.Tests
             Program.BscSet.MainUser = "Admin";
             Program.PersonalDataList = new PersonalNoDataInfo { Detail = new List<PersonalNoDetailInfo>() };
             Program.loginUserID = Program.BscSet.MainID;
-            File.Delete(ClassCommon.GetPersonalNoManagerDataFileName());
-            Directory.CreateDirectory(Path.GetDirectoryName(ClassCommon.GetPersonalNoLogDataFileName()));
-            File.Delete(ClassCommon.GetPersonalNoLogDataFileName());
+            string dataDir = Path.GetDirectoryName(ClassCommon.GetPersonalNoLogDataFileName());
+            if (Directory.Exists(dataDir))
+            {
+                Directory.Delete(dataDir, true);
+            }
+            Directory.CreateDirectory(dataDir);
             ClassCommon.SetClsLogCtlInitValue();
         }
 
