@@ -143,6 +143,27 @@ namespace PersonalNoManager.Tests
             Assert.Equal("Taroさんの個人番号情報を参照しました。", summary);
         }
 
+        [Fact]
+        public void MainFormListsPeopleWithCountsAndLogsOut()
+        {
+            Add("Taro", "111122223333");
+            Add("Alpha", "", kind: 1);
+            using (MainForm form = new MainForm())
+            {
+                ListView list = TestEnv.Ctl<ListView>(form, "listView_PersonalNo");
+                Assert.Equal(new[] { "Taro|個人番号", "Alpha|法人番号" },
+                             list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "|" + i.SubItems[1].Text));
+                Assert.Equal("個人番号：1件　法人番号：1件", TestEnv.Ctl<Label>(form, "label_Count").Text);
+                Assert.EndsWith("【体験版】", form.Text);
+
+                // 追加以外は、行を選択していなければメッセージのみ
+                Assert.Equal("処理対象の個人・法人番号情報をリスト選択してください。",
+                             Assert.Single(TestEnv.Answer(() => TestEnv.Click(form, "button_Del_Click"))));
+                TestEnv.Call(form, "MainForm_FormClosed", null, null);
+            }
+            Assert.EndsWith("\tログアウトしました。\t", File.ReadAllLines(ClassCommon.GetPersonalNoLogDataFileName(), System.Text.Encoding.GetEncoding("shift_jis")).Last());
+        }
+
         [Theory]
         [InlineData("", "111122223333", "名前が入力されていません。")]
         [InlineData("Jiro", "11112222333", "個人番号は、数字12桁で入力してください。")]

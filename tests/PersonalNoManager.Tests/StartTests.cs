@@ -138,6 +138,15 @@ namespace PersonalNoManager.Tests
             Assert.Null(Program.loginUserID);
         }
 
+        [Fact]
+        public void LoginRefusesWithoutTheExternalKey()
+        {
+            Program.BscSet.ExternalKey = true;
+            Program.BscSet.ExtSerialNo = "12345678";
+            Assert.StartsWith("外部キーとして設定された外部メディアが接続されていません。", Assert.Single(Login("admin", "#Admin", out DialogResult result)));
+            Assert.NotEqual(DialogResult.OK, result);
+        }
+
         private static void WriteAddRow(uint key, int kind, string name)
         {
             PersonalNoDetailInfo p = new PersonalNoDetailInfo { ControlKeyNo = key, PrCoKind = kind, Name = name, MyNumber = "", PictureFile = "", AppendDetail = new List<PersonalNoAppendDetailInfo>() };
