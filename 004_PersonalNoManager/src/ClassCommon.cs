@@ -899,6 +899,22 @@ namespace PersonalNoManager
         #endregion
 
         /// <summary>
+        /// 種別ごとの番号の桁数
+        /// </summary>
+        public static int GetNumberLength(int aPrCoKind)
+        {
+            return (aPrCoKind == (int)enumActionModeType.mynumber) ? DEF_MYNUMBER_MAXLENGTH : DEF_COMPANYNUMBER_MAXLENGTH;
+        }
+
+        /// <summary>
+        /// 種別の桁数の数字か
+        /// </summary>
+        public static bool IsNumberOfKind(string szNumber, int aPrCoKind)
+        {
+            return szNumber.Length == GetNumberLength(aPrCoKind) && szNumber.All(c => '0' <= c && c <= '9');
+        }
+
+        /// <summary>
         /// 種別ごとのデータ数
         /// </summary>
         /// <returns></returns>

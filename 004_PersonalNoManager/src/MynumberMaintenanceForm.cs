@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using CommonControl;
 using FileIOControl;
@@ -93,15 +92,6 @@ namespace PersonalNoManager
             }
         }
 
-        /// <summary>
-        /// 種別ごとの番号の桁数
-        /// </summary>
-        private int GetNumberLength()
-        {
-            return (comboBox_PrCoKind.SelectedIndex == (int)enumActionModeType.mynumber)
-                ? ClassCommon.DEF_MYNUMBER_MAXLENGTH : ClassCommon.DEF_COMPANYNUMBER_MAXLENGTH;
-        }
-
         private void AddAppendListItem(PersonalNoAppendDetailInfo item)
         {
             listView_AppendList.Items.Add(new ListViewItem(new string[] {
@@ -124,7 +114,7 @@ namespace PersonalNoManager
 
         private void comboBox_PrCoKind_SelectedIndexChanged(object sender, EventArgs e)
         {
-            textBox_MyNumber.MaxLength = GetNumberLength();
+            textBox_MyNumber.MaxLength = ClassCommon.GetNumberLength(comboBox_PrCoKind.SelectedIndex);
         }
 
         private void button_PictureFile_Click(object sender, EventArgs e)
@@ -175,7 +165,6 @@ namespace PersonalNoManager
             {
                 case enumScreenModeType.apend:
                 case enumScreenModeType.update:
-                    int iNumLen = GetNumberLength();
                     uint keyByName = ClassCommon.GetPersonalNoDataInfoByName(textBox_Name.Text);
                     uint keyByNumber = ClassCommon.GetPersonalNoDataInfoByNumber(textBox_MyNumber.Text);
 
@@ -186,10 +175,10 @@ namespace PersonalNoManager
                         szMsg = "名前が入力されていません。";
                     }
                     if (!isError && textBox_MyNumber.TextLength > 0
-                        && (textBox_MyNumber.TextLength != iNumLen || !textBox_MyNumber.Text.All(c => '0' <= c && c <= '9')))
+                        && !ClassCommon.IsNumberOfKind(textBox_MyNumber.Text, comboBox_PrCoKind.SelectedIndex))
                     {
                         isError = true;
-                        szMsg = comboBox_PrCoKind.Text + "は、数字" + iNumLen + "桁で入力してください。";
+                        szMsg = comboBox_PrCoKind.Text + "は、数字" + ClassCommon.GetNumberLength(comboBox_PrCoKind.SelectedIndex) + "桁で入力してください。";
                         errCtl = textBox_MyNumber;
                     }
                     if (!isError && keyByName != 0 && keyByName != pdInfo.ControlKeyNo)

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using FileIOControl;
 using LogControl;
@@ -60,8 +59,6 @@ namespace PersonalNoManager
             string szIDLen = ClassCommon.DEF_USERCODE_MINLENGTH + "～" + ClassCommon.DEF_USERCODE_MAXLENGTH + "文字で入力してください。";
             string szPwdLen = ClassCommon.DEF_PASSWORD_MINLENGTH + "～" + ClassCommon.DEF_PASSWORD_MAXLENGTH + "文字で入力してください。";
             bool isSubUse = textBox_SubUser.TextLength > 0 || textBox_SubID.TextLength > 0 || textBox_SubPwd.TextLength > 0;
-            int iNumLen = (comboBox_PrCoKind.SelectedIndex == (int)enumActionModeType.mynumber)
-                ? ClassCommon.DEF_MYNUMBER_MAXLENGTH : ClassCommon.DEF_COMPANYNUMBER_MAXLENGTH;
 
             // 上から順にチェックし、最初のエラーのみを表示する
             if (!isError && !IsLengthIn(textBox_MainUser.Text, 1, ClassCommon.DEF_USERNAME_MAXLENGTH))
@@ -107,10 +104,10 @@ namespace PersonalNoManager
                 errCtl = textBox_SubID;
             }
             if (!isError && textBox_PrCoNum.TextLength > 0
-                && (textBox_PrCoNum.TextLength != iNumLen || !textBox_PrCoNum.Text.All(c => '0' <= c && c <= '9')))
+                && !ClassCommon.IsNumberOfKind(textBox_PrCoNum.Text, comboBox_PrCoKind.SelectedIndex))
             {
                 isError = true;
-                szMsg = "事業者の" + comboBox_PrCoKind.Text + "は、数字" + iNumLen + "桁で入力してください。";
+                szMsg = "事業者の" + comboBox_PrCoKind.Text + "は、数字" + ClassCommon.GetNumberLength(comboBox_PrCoKind.SelectedIndex) + "桁で入力してください。";
                 errCtl = textBox_PrCoNum;
             }
             if (!isError && checkBox_PDFPasswordKind.Checked && textBox_PDFPassword.TextLength == 0)
@@ -127,9 +124,9 @@ namespace PersonalNoManager
             }
 
             BasicSettings bs = new BasicSettings();
-            CommonControl.Common.ClsCopy(Program.BscSet, ref bs);
             if (!isError)
             {
+                CommonControl.Common.ClsCopy(Program.BscSet, ref bs);
                 bs.MainUser = textBox_MainUser.Text;
                 bs.MainID = textBox_MainID.Text;
                 bs.MainPwd = textBox_MainPwd.Text;
