@@ -104,22 +104,22 @@ public static class ClsLogCtl
     Boolean rslt = false;
     Int64 fsz;
 
-    //未作成の場合は空ファイル作成
-    if(!File.Exists(LogPath))
-    {
-      // An empty file is created first so that reading its size cannot fail just because there is
-      // no log yet.
-      File.Create(LogPath).Close();
-    }
-
-    //ファイルサイズ取得
-    if (!GetFsize(out fsz))
-    {
-      return rslt;
-    }
-
     try
     {
+      //未作成の場合は空ファイル作成
+      if(!File.Exists(LogPath))
+      {
+        // An empty file is created first so that reading its size cannot fail just because there is
+        // no log yet.
+        File.Create(LogPath).Close();
+      }
+
+      //ファイルサイズ取得
+      if (!GetFsize(out fsz))
+      {
+        return rslt;
+      }
+
       //ファイルサイズ超の場合は世代管理を行う
       if (fsz > MaxLogSize)
       {
