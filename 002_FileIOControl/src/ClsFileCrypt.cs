@@ -33,6 +33,7 @@ namespace FileIOControl
             // for decryption to succeed.
             if (CommonControl.Common.InitAes(password, ref aes) == false)
             {
+                aes.Dispose();
                 return Success;
             }
             // A fresh IV per file means the same input and password give different output each
@@ -68,6 +69,7 @@ namespace FileIOControl
                 CommonControl.Common.SetLastError();
             }
 
+            aes.Dispose();
             return Success;
         }
 
@@ -88,6 +90,7 @@ namespace FileIOControl
             AesCryptoServiceProvider aes = new AesCryptoServiceProvider();
             if (CommonControl.Common.InitAes(password, ref aes) == false)
             {
+                aes.Dispose();
                 return Success;
             }
             byte[] iv = new byte[16];
@@ -124,6 +127,7 @@ namespace FileIOControl
                 CommonControl.Common.SetLastError();
             }
 
+            aes.Dispose();
             return Success;
         }
     }

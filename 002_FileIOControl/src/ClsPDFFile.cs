@@ -134,9 +134,10 @@ namespace FileIOControl
 			string strInFileName = inFileName;
 			string strOutFileName = outFileName;
 
+            PdfReader reader = null;
             try
             {
-            	PdfReader reader = new PdfReader(strInFileName);
+            	reader = new PdfReader(strInFileName);
             	using (FileStream outputStream = new FileStream(strOutFileName, FileMode.Create, FileAccess.Write, FileShare.None))
             	{
 					using (PdfStamper stamper = new PdfStamper(reader, outputStream))
@@ -357,6 +358,10 @@ namespace FileIOControl
                 }else{
                     CommonControl.Common.Errmsg = ex.Message;
                     CommonControl.Common.SetLastError();
+                }
+                if (reader != null)
+                {
+                    reader.Close();
                 }
                 return false;
             }
