@@ -160,6 +160,7 @@ namespace CommonControl
             AesCryptoServiceProvider aes = new AesCryptoServiceProvider();
             if (!Common.InitAes(password, ref aes))
             {
+                aes.Dispose();
                 return ret; //初期化に失敗した場合
             }
             aes.IV = Encoding.UTF8.GetBytes(AesIV); //iv設定
@@ -181,6 +182,7 @@ namespace CommonControl
                 Common.SetLastError();
             }
 
+            aes.Dispose();
             return ret;
         }
 
@@ -198,13 +200,14 @@ namespace CommonControl
             AesCryptoServiceProvider aes = new AesCryptoServiceProvider();
             if (!Common.InitAes(password, ref aes))
             {
+                aes.Dispose();
                 return ret; //初期化に失敗した場合
             }
             aes.IV = Encoding.UTF8.GetBytes(AesIV); //iv設定
 
-            byte[] enc_bytes = Convert.FromBase64String(instr);
             try
             {
+                byte[] enc_bytes = Convert.FromBase64String(instr);
                 using (ICryptoTransform enc = aes.CreateDecryptor())
                 {
                     byte[] cipherText = enc.TransformFinalBlock(enc_bytes, 0, enc_bytes.Length);
@@ -218,6 +221,7 @@ namespace CommonControl
                 Common.SetLastError();
             }
 
+            aes.Dispose();
             return ret;
         }
         
