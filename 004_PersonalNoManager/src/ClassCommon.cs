@@ -108,7 +108,7 @@ namespace PersonalNoManager
         /// <returns></returns>
         public static string GetPDFOutDefineDataFileName()
         {
-            string szFolderpath = Directory.GetCurrentDirectory();
+            string szFolderpath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             string szAfterpath = @"\" + PDFOUTDEFFOLER + @"\";
             string filePath = szFolderpath + szAfterpath;
             string filename = GetProgramName() + @"PDFOutDefine";
@@ -135,7 +135,7 @@ namespace PersonalNoManager
         /// <returns></returns>
         public static string GetManualFileName()
         {
-            string szFolderpath = Directory.GetCurrentDirectory();
+            string szFolderpath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             string szAfterpath = @"\" + PDF_MANUALFILENAME;
 
             return szFolderpath + szAfterpath ?? "";
@@ -335,7 +335,7 @@ namespace PersonalNoManager
             {
                   MainUser = ""
                 , MainID = "admin"
-                , MainPwd = "#Admin"
+                , MainPwd = ""
                 , SubUser = ""
                 , SubID = ""
                 , SubPwd = ""
@@ -959,7 +959,20 @@ namespace PersonalNoManager
                 p.StartInfo.Arguments = aSzPassword;
                 p.StartInfo.UseShellExecute = true;
 
-                p.Start();
+                try
+                {
+                    p.Start();
+                    ret = true;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // 関連付けられたプログラムがない場合
+                    ShowErrorMessage("以下のファイル表示に失敗しました。\n" + aSzFileName);
+                }
+                finally
+                {
+                    p.Dispose();
+                }
 
             }
             else

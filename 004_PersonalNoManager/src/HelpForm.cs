@@ -228,7 +228,20 @@ namespace PersonalNoManager
                 // not itself executable.
                 psi.UseShellExecute = true;
                 cp.StartInfo = psi;
-                cp.Start();
+                try
+                {
+                    cp.Start();
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // 関連付けられたプログラムがない場合
+                    isError = true;
+                    erMsg = "以下のファイル表示に失敗しました。\n" + pdfFilePath;
+                }
+                finally
+                {
+                    cp.Dispose();
+                }
             }
             if (isError)
             {

@@ -442,9 +442,13 @@ namespace PersonalNoManager
             if (!isNG)
             {
                 // Shell execute opens the file with the program associated with its type. Start
-                // returns false when no new process is started, and that case is reported as a
-                // display failure.
-                if (new Process() { StartInfo = { FileName = outFileName, UseShellExecute = true } }.Start() == false)
+                // gives no new process when a running viewer takes the file, so only a file type
+                // with no program associated is reported as a display failure.
+                try
+                {
+                    Process.Start(new ProcessStartInfo(outFileName) { UseShellExecute = true })?.Dispose();
+                }
+                catch (System.ComponentModel.Win32Exception)
                 {
                     isNG = true;
                     errMsg = "以下のファイル表示に失敗しました。\n" + outFileName ?? "";

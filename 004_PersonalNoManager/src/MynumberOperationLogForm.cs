@@ -153,7 +153,7 @@ namespace PersonalNoManager
             SetListData();
 
             //初期表示設定
-            comboBox_ShowMode.Visible = false;
+            comboBox_ShowMode.Visible = (mainModeType == enumActionModeType.both);
         }
 
         #endregion

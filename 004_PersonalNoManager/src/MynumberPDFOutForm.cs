@@ -308,10 +308,10 @@ namespace PersonalNoManager
                 {
                     // 自動
                     case 0:
-                        // Auto input reads <current directory>\PDF\<FormnameNo>.pdf. For example,
+                        // Auto input reads <program folder>\PDF\<FormnameNo>.pdf. For example,
                         // FormnameNo 123 reads PDF\123.pdf. A missing file means that form's
                         // template is not installed.
-                        szInputPDFFileName = System.IO.Directory.GetCurrentDirectory() + @"\PDF\" + BfomObj.FormnameNo + ".pdf";
+                        szInputPDFFileName = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + @"\PDF\" + BfomObj.FormnameNo + ".pdf";
                         // パッケージの不足
                         if (!File.Exists(szInputPDFFileName) && !errorFlag)
                         {

@@ -122,6 +122,16 @@ namespace PersonalNoManager.Tests
             Assert.Contains(ClassCommon.PDF_DELETECERTIFICATER_DOCNO + "_C" + key + "_", certificate);
             Assert.True(File.Exists(certificate));
             Assert.StartsWith("%PDF", File.ReadAllText(certificate));
+
+            // 操作ログの詳細から証明書を開く（開くプログラムがなければ、画面は落ちずにメッセージを出す）
+            using (MynumberOperationLogDetailForm form = new MynumberOperationLogDetailForm(enumActionModeType.mynumber, enumOpeModeType.delMode, summary,
+                       (PersonalNoDetailInfo)detail[2], (PersonalNoDetailInfo)detail[3], "", certificate))
+            {
+                foreach (string button in new[] { "button_OutCertificate_Click", "button_PDFShow_Click" })
+                {
+                    Assert.All(TestEnv.Answer(() => TestEnv.Click(form, button)), msg => Assert.StartsWith("以下のファイル表示に失敗しました。", msg));
+                }
+            }
             File.Delete(certificate);
         }
 

@@ -40,10 +40,12 @@ namespace PersonalNoManager.Tests
             Assert.Equal(new[] { "Main#Pwd", "Sub#Pwd", "1234567890123", "Pdf#Pwd" },
                          new[] { read.MainPwd, read.SubPwd, read.PrCoNum, read.PDFPassword });
 
-            // 壊れた設定ファイルは読込み失敗とし、初期値を返す
+            // 壊れた設定ファイルは読込み失敗とし、初期値（パスワードなし）を返す
             File.WriteAllText(ClassCommon.GetSettingFileName(), text.Substring(0, text.Length / 2));
             Assert.False(ClassCommon.GetSettingValue(ref read));
-            Assert.Equal("#Admin", read.MainPwd);
+            Assert.Equal("", read.MainPwd);
+            File.WriteAllText(ClassCommon.GetSettingFileName(), text.Replace("<MainPwd>", "<MainPwd>#"));
+            Assert.False(ClassCommon.GetSettingValue(ref read));
         }
 
         private static List<string> PressSettingOK(SettingForm form)
@@ -54,11 +56,16 @@ namespace PersonalNoManager.Tests
         [Fact]
         public void SettingFormSavesAndLogsInTheAdministrator()
         {
+            // 初回利用時（設定ファイルなし）は初期値の設定で開く
+            Program.BscSet = ClassCommon.GetSettingInitValue();
             using (SettingForm form = new SettingForm())
             {
                 TestEnv.Ctl<TextBox>(form, "textBox_MainUser").Text = "Yamada";
                 TestEnv.Ctl<TextBox>(form, "textBox_MainID").Text = "boss";
                 TestEnv.Ctl<TextBox>(form, "textBox_PrCoNum").Text = "1234567890123";
+                // 初回はパスワードの初期値がなく、事務取扱責任者が決める
+                Assert.Contains("事務取扱責任者のパスワード", Assert.Single(PressSettingOK(form)));
+                TestEnv.Ctl<TextBox>(form, "textBox_MainPwd").Text = "Boss#1";
                 Assert.Empty(PressSettingOK(form));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -84,6 +91,7 @@ namespace PersonalNoManager.Tests
             {
                 TestEnv.Ctl<TextBox>(form, "textBox_MainUser").Text = mainUser;
                 TestEnv.Ctl<TextBox>(form, "textBox_MainID").Text = mainID;
+                TestEnv.Ctl<TextBox>(form, "textBox_MainPwd").Text = "Main#1";
                 TestEnv.Ctl<TextBox>(form, "textBox_SubUser").Text = subUser;
                 TestEnv.Ctl<TextBox>(form, "textBox_SubID").Text = subID;
                 TestEnv.Ctl<TextBox>(form, "textBox_SubPwd").Text = subPwd;

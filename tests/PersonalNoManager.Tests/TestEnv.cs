@@ -44,12 +44,13 @@ namespace PersonalNoManager.Tests
         }
 
         /// <summary>
-        /// 初期設定の事務取扱責任者でログインし、台帳とログを空にする
+        /// 初期設定の事務取扱責任者（パスワード #Admin）でログインし、台帳とログを空にする
         /// </summary>
         public static void Reset()
         {
             Program.BscSet = ClassCommon.GetSettingInitValue();
             Program.BscSet.MainUser = "Admin";
+            Program.BscSet.MainPwd = "#Admin";
             Program.PersonalDataList = new PersonalNoDataInfo { Detail = new List<PersonalNoDetailInfo>() };
             Program.loginUserID = Program.BscSet.MainID;
             string dataDir = Path.GetDirectoryName(ClassCommon.GetPersonalNoLogDataFileName());
