@@ -66,6 +66,15 @@ namespace PersonalNoManager
         }
 
         /// <summary>
+        /// プログラムフォルダ取得（帳票定義・元PDF・操作マニュアルの置き場所）
+        /// </summary>
+        /// <returns></returns>
+        public static string GetProgramFolderPath()
+        {
+            return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>
         /// 設定情報ファイル名取得
         /// </summary>
         /// <returns></returns>
@@ -108,7 +117,7 @@ namespace PersonalNoManager
         /// <returns></returns>
         public static string GetPDFOutDefineDataFileName()
         {
-            string szFolderpath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            string szFolderpath = GetProgramFolderPath();
             string szAfterpath = @"\" + PDFOUTDEFFOLER + @"\";
             string filePath = szFolderpath + szAfterpath;
             string filename = GetProgramName() + @"PDFOutDefine";
@@ -135,7 +144,7 @@ namespace PersonalNoManager
         /// <returns></returns>
         public static string GetManualFileName()
         {
-            string szFolderpath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            string szFolderpath = GetProgramFolderPath();
             string szAfterpath = @"\" + PDF_MANUALFILENAME;
 
             return szFolderpath + szAfterpath ?? "";

@@ -311,7 +311,7 @@ namespace PersonalNoManager
                         // Auto input reads <program folder>\PDF\<FormnameNo>.pdf. For example,
                         // FormnameNo 123 reads PDF\123.pdf. A missing file means that form's
                         // template is not installed.
-                        szInputPDFFileName = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + @"\PDF\" + BfomObj.FormnameNo + ".pdf";
+                        szInputPDFFileName = ClassCommon.GetProgramFolderPath() + @"\PDF\" + BfomObj.FormnameNo + ".pdf";
                         // パッケージの不足
                         if (!File.Exists(szInputPDFFileName) && !errorFlag)
                         {
