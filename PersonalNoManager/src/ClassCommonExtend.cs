@@ -6,7 +6,7 @@ namespace PersonalNoManager
     /// 
     /// 拡張メソッド（オブジェクト、プロパティやメソッドを別途定義せず、あらかじめ提供されているオブジェクトに機能を追加）
     /// </summary>
-    static class ClassCommonExtendTestClass
+    static class ClassCommonExtend
     {
 
         // enumで列挙した要素名を文字列化
@@ -16,7 +16,7 @@ namespace PersonalNoManager
             return enumName[(int)type];
         }
         // enumで列挙した要素名を文字列化
-        public static string ToEnumActionModeTypeLavelName(this enumActionModeType type)
+        public static string ToEnumActionModeTypeLabelName(this enumActionModeType type)
         {
             string[] enumName = { "個人名", "会社名", "個人・会社名" };
             return enumName[(int)type];

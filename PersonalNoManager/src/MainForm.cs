@@ -18,7 +18,7 @@ namespace PersonalNoManager
             // 設定は事務取扱責任者のみ
             button_Setting.Enabled = (ClassCommon.GetLoginUserType() == enumOperatorType.admin);
 
-            listView_PersonalNo.Columns.Add(enumActionModeType.both.ToEnumActionModeTypeLavelName(), 280);
+            listView_PersonalNo.Columns.Add(enumActionModeType.both.ToEnumActionModeTypeLabelName(), 280);
             listView_PersonalNo.Columns.Add("種別", 120);
             SetListData();
         }

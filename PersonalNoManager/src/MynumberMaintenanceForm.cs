@@ -51,7 +51,7 @@ namespace PersonalNoManager
                 }
             }
             listView_AppendList.Columns.Add("付帯属性タイプ", 200);
-            listView_AppendList.Columns.Add(enumActionModeType.both.ToEnumActionModeTypeLavelName(), 170);
+            listView_AppendList.Columns.Add(enumActionModeType.both.ToEnumActionModeTypeLabelName(), 170);
 
             // 追加の場合は空の情報、それ以外は対象者の情報の写しを編集する
             pdInfo.AppendDetail = new List<PersonalNoAppendDetailInfo>();
@@ -131,7 +131,7 @@ namespace PersonalNoManager
         {
             if (comboBox_AppendType.SelectedIndex == -1 || comboBox_AppendPerson.SelectedIndex == -1)
             {
-                ClassCommon.ShowErrorMessage("追加する付帯属性タイプと" + enumActionModeType.both.ToEnumActionModeTypeLavelName() + "を選択してください。");
+                ClassCommon.ShowErrorMessage("追加する付帯属性タイプと" + enumActionModeType.both.ToEnumActionModeTypeLabelName() + "を選択してください。");
                 return;
             }
             PersonalNoAppendDetailInfo item = new PersonalNoAppendDetailInfo();

@@ -108,9 +108,9 @@ namespace PersonalNoManager
 
             //ラベル設定
             label_OpeType.Text = showOvervew;
-            label_NameTitle.Text = mainModeType.ToEnumActionModeTypeLavelName();
+            label_NameTitle.Text = mainModeType.ToEnumActionModeTypeLabelName();
             label_MyNumberTitle.Text = mainModeType.ToEnumActionModeTypeName();
-            label_UpdAft_NameTitle.Text = mainModeType.ToEnumActionModeTypeLavelName();
+            label_UpdAft_NameTitle.Text = mainModeType.ToEnumActionModeTypeLabelName();
             label_UpdAft_MyNumberTitle.Text = mainModeType.ToEnumActionModeTypeName();
 
             // With a fixed size of 387 by 26, a long path wraps inside the group box instead of

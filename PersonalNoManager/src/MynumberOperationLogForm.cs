@@ -61,12 +61,12 @@ namespace PersonalNoManager
             mainModeType = emType;
 
             //Title設定
-            this.Text = ClassCommonExtendTestClass.ToEnumActionModeTypeName(enumActionModeType.mynumber) + "情報の操作ログ一覧";
+            this.Text = ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.mynumber) + "情報の操作ログ一覧";
 
             //表示設定
-            comboBox_ShowMode.Items.Add(ClassCommonExtendTestClass.ToEnumActionModeTypeName(enumActionModeType.mynumber) + "情報のみ");
-            comboBox_ShowMode.Items.Add(ClassCommonExtendTestClass.ToEnumActionModeTypeName(enumActionModeType.companyNo) + "情報のみ");
-            comboBox_ShowMode.Items.Add(ClassCommonExtendTestClass.ToEnumActionModeTypeName(enumActionModeType.both) + "情報");
+            comboBox_ShowMode.Items.Add(ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.mynumber) + "情報のみ");
+            comboBox_ShowMode.Items.Add(ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.companyNo) + "情報のみ");
+            comboBox_ShowMode.Items.Add(ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.both) + "情報");
             comboBox_ShowMode.SelectedIndex = 2;
 
             if (mainModeType != enumActionModeType.both)
@@ -483,7 +483,7 @@ namespace PersonalNoManager
         private void button_CSVOut_Click(object sender, EventArgs e)
         {
             //「名前を付けて保存」ダイアログボックスのタイトル
-            string szTitle = ClassCommonExtendTestClass.ToEnumActionModeTypeName(enumActionModeType.mynumber)
+            string szTitle = ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.mynumber)
                             + "情報操作履歴ファイル";
 
             //SaveFileDialogクラスのインスタンスを作成
@@ -529,7 +529,7 @@ namespace PersonalNoManager
                 }
             }
 
-            MessageBox.Show("以下のファイルに" + ClassCommonExtendTestClass.ToEnumActionModeTypeName(this.mainModeType)
+            MessageBox.Show("以下のファイルに" + ClassCommonExtend.ToEnumActionModeTypeName(this.mainModeType)
                                       + "情報操作履歴内容をCSV保存しました。\n\n" + saveFileWork1.FileName);
         }
 
@@ -634,7 +634,7 @@ namespace PersonalNoManager
 
                     // The summary is the decrypted message followed by this text. For a personal
                     // number record it reads "<decrypted>さんの…情報を…しました。".
-                    string szOpeMode = szSan + "の" + ClassCommonExtendTestClass.ToEnumActionModeTypeName(emActionMode) + "情報を";
+                    string szOpeMode = szSan + "の" + ClassCommonExtend.ToEnumActionModeTypeName(emActionMode) + "情報を";
                     switch (emType)
                     {
                         case enumOpeModeType.addMode:
@@ -690,7 +690,7 @@ namespace PersonalNoManager
                     string[] arrDstr = {  Regex.Replace(log.Date.ToString(), @"(\d{4})(\d{2})(\d{2})(\d{2})(\d{2})(\d{2})", "$1/$2/$3 $4:$5:$6")
                                          ,log.User
                                          ,log.Ctyp.ToString()
-                                         ,ClassCommonExtendTestClass.ToEnumOpeModeTypeName(emType)
+                                         ,ClassCommonExtend.ToEnumOpeModeTypeName(emType)
                                          ,szSummary
                                          ,log.Detl};
                     // The element order here must match the column order set in the constructor.

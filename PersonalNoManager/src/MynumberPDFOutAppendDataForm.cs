@@ -39,7 +39,7 @@ namespace PersonalNoManager
             FormBorderStyle = FormBorderStyle.FixedSingle;
             // This text names the kind configured in Program.BscSet, while label_UserInfo below
             // uses the kind of the selected person.
-            checkBox_CoincidentOutput.Text = "個人番号管理者の" + ClassCommonExtendTestClass.ToEnumActionModeTypeName((enumActionModeType)Program.BscSet.PrCoKind) + "も同時に出力する。";
+            checkBox_CoincidentOutput.Text = "個人番号管理者の" + ClassCommonExtend.ToEnumActionModeTypeName((enumActionModeType)Program.BscSet.PrCoKind) + "も同時に出力する。";
             checkBox_CoincidentOutput.Visible = false;
             enumActionModeType aActionMode = (enumActionModeType)aPdInfo.PrCoKind;
             string honorific = "さん";
@@ -58,7 +58,7 @@ namespace PersonalNoManager
                 formName = aBfModel.Formname.ToString().Substring(0, maxFormNameLength) + "…";
             }
             label_Info.Text = "選択された帳票(" + formName + ")に";
-            label_UserInfo.Text = aPdInfo.Name + honorific + "の" + ClassCommonExtendTestClass.ToEnumActionModeTypeName(aActionMode) + "の他に、";
+            label_UserInfo.Text = aPdInfo.Name + honorific + "の" + ClassCommonExtend.ToEnumActionModeTypeName(aActionMode) + "の他に、";
             AutoScroll = true;
             bfSaveFormModel.Businessforms = new List<BformModel>();
             button_ReUse.Enabled = false;

@@ -63,21 +63,21 @@ namespace PersonalNoManager
             this.StartPosition = FormStartPosition.CenterScreen;
 
             // 処理モードに合わせて画面タイトルを設定
-            this.Text = ClassCommonExtendTestClass.ToEnumActionModeTypeName(emType) + "の利用(PDF出力)";
+            this.Text = ClassCommonExtend.ToEnumActionModeTypeName(emType) + "の利用(PDF出力)";
             // 詳細情報の補完部分
             string szSubInfoText = "";
             // The honorific さん is added only in mynumber mode.
             if (emType == enumActionModeType.mynumber)
-                szSubInfoText = "さんの" + ClassCommonExtendTestClass.ToEnumActionModeTypeName(emType) + "を、";
+                szSubInfoText = "さんの" + ClassCommonExtend.ToEnumActionModeTypeName(emType) + "を、";
             else
-                szSubInfoText = "の" + ClassCommonExtendTestClass.ToEnumActionModeTypeName(emType) + "を、";
+                szSubInfoText = "の" + ClassCommonExtend.ToEnumActionModeTypeName(emType) + "を、";
 
             // 個人番号情報の詳細情報エリアを設定
             this.label_Info.Text = pdInfo.Name + szSubInfoText;
 
             // 処理の種類に応じた以下の項目の色替
             // PDF出力コンボボックスのテキスト文言を変更
-            this.button_CoincidentOutputItem.Text = ClassCommonExtendTestClass.ToEnumActionModeTypeName(emType) + "以外に同時に出力する項目を設定する";
+            this.button_CoincidentOutputItem.Text = ClassCommonExtend.ToEnumActionModeTypeName(emType) + "以外に同時に出力する項目を設定する";
 
             // PDFパスワード使用有無メッセージの有無を設定
             this.label_PDFPasswordUseInfo.ForeColor = System.Drawing.Color.Red;
@@ -91,25 +91,25 @@ namespace PersonalNoManager
 
             // 以下、各コンボボックスの初期化
             // PDF種類を設定
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.none));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.SelfIncomeTax));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.WithholdingIncomeTax));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.InheritanceTaxAndGiftTax));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.CorporateTax));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.ConsumptionTax));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.IndirectTaxes));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.LiquorTax));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.LegalWorkingPapers));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.TaxCertificate));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.RequestForExamination));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.Pension));
-            this.comboBox_OuPDFType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFTypeName(enumOuPDFType.EmploymentInsurance));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.none));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.SelfIncomeTax));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.WithholdingIncomeTax));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.InheritanceTaxAndGiftTax));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.CorporateTax));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.ConsumptionTax));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.IndirectTaxes));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.LiquorTax));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.LegalWorkingPapers));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.TaxCertificate));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.RequestForExamination));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.Pension));
+            this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.EmploymentInsurance));
             // Index 0 is "none", which shows all form types.
             this.comboBox_OuPDFType.SelectedIndex = 0;    // 最初はnoneを選択
 
             // 入力PDFタイプを設定
-            this.comboBox_PDFInputType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFSourceTypeName(enumOuPDFSourceType.Auto));
-            this.comboBox_PDFInputType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFSourceTypeName(enumOuPDFSourceType.Manual));
+            this.comboBox_PDFInputType.Items.Add(ClassCommonExtend.ToEnumOuPDFSourceTypeName(enumOuPDFSourceType.Auto));
+            this.comboBox_PDFInputType.Items.Add(ClassCommonExtend.ToEnumOuPDFSourceTypeName(enumOuPDFSourceType.Manual));
             // The input-type, folder-type and name-rule combos react only to
             // SelectionChangeCommitted, which does not fire when SelectedIndex is set in code. The
             // dependent controls are therefore set by the explicit calls that follow.
@@ -119,14 +119,14 @@ namespace PersonalNoManager
             this.setPDFInputTypeDispItems();
 
             // 出力PDFファイル名ルールタイプを設定
-            this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.Auto));
-            this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.Addname));
-            this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.FreeName));
+            this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtend.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.Auto));
+            this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtend.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.Addname));
+            this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtend.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.FreeName));
             this.comboBox_OutPDFFilenameRuleType.SelectedIndex = 0;    // 最初は自動として初期化
 
             // 出力PDFファイルのフォルダ出力先を設定
-            this.comboBox_OutPDFFileFolderType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFFolderRulesTypeName(enumOuPDFFolderRulesType.same));
-            this.comboBox_OutPDFFileFolderType.Items.Add(ClassCommonExtendTestClass.ToEnumOuPDFFolderRulesTypeName(enumOuPDFFolderRulesType.userSetting));
+            this.comboBox_OutPDFFileFolderType.Items.Add(ClassCommonExtend.ToEnumOuPDFFolderRulesTypeName(enumOuPDFFolderRulesType.same));
+            this.comboBox_OutPDFFileFolderType.Items.Add(ClassCommonExtend.ToEnumOuPDFFolderRulesTypeName(enumOuPDFFolderRulesType.userSetting));
             this.comboBox_OutPDFFileFolderType.SelectedIndex = 0;    // 最初は同じフォルダとして初期化
 
             // 出力PDFファイルのフォルダ出力先が指定不可か指定可能かの切り分け
