@@ -27,10 +27,10 @@ namespace FileIOControl
         /// ファイルの属性を操作する
         /// </summary>
         /// <param name="filepath">ファイルのフルパス</param>
-        /// <param name="identifier">属性の操作（true：属性追加、false：属性削除）</param>
+        /// <param name="isAdd">属性の操作（true：属性追加、false：属性削除）</param>
         /// <param name="attr">制御する属性</param>
         /// <returns>True：Success，False：Failure</returns>
-        private static bool CntlAttribEngine(string filepath, bool identifier, string attr)
+        private static bool CntlAttribEngine(string filepath, bool isAdd, string attr)
         {
             // Only R, H, S and A can be changed; other existing flags are kept because the value
             // is read first and written back whole.
@@ -40,15 +40,15 @@ namespace FileIOControl
                 //ファイルから属性を取得する
                 FileAttributes attributes = File.GetAttributes(filepath);
                 //結果用
-                string reselt = ((attributes & FileAttributes.Archive) != 0) ? "A" : "-";
-                reselt += ((attributes & FileAttributes.ReadOnly) != 0) ? "R" : "-";
-                reselt += ((attributes & FileAttributes.Hidden) != 0) ? "H" : "-";
-                reselt += ((attributes & FileAttributes.System) != 0) ? "S" : "-";
-                reselt += ((attributes & FileAttributes.Directory) != 0) ? "D" : "-";
+                string result = ((attributes & FileAttributes.Archive) != 0) ? "A" : "-";
+                result += ((attributes & FileAttributes.ReadOnly) != 0) ? "R" : "-";
+                result += ((attributes & FileAttributes.Hidden) != 0) ? "H" : "-";
+                result += ((attributes & FileAttributes.System) != 0) ? "S" : "-";
+                result += ((attributes & FileAttributes.Directory) != 0) ? "D" : "-";
 
                 // The status line is printed before any change, so it shows the attributes as
                 // found, not as written.
-                Console.WriteLine("指定パス属性：{0}", reselt);
+                Console.WriteLine("指定パス属性：{0}", result);
 
                 // Adding a flag already set, or removing one not set, leaves it unchanged, so
                 // repeated or duplicate letters do no harm.
@@ -59,12 +59,12 @@ namespace FileIOControl
                         case 'R':
                             if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                             {
-                                if (identifier == false)
+                                if (isAdd == false)
                                 {
                                     attributes &= ~FileAttributes.ReadOnly;
                                 }
                             }else{
-                                if (identifier)
+                                if (isAdd)
                                 {
                                     attributes |= FileAttributes.ReadOnly;
                                 }
@@ -73,12 +73,12 @@ namespace FileIOControl
                         case 'H':
                             if ((attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
                             {
-                                if (identifier == false)
+                                if (isAdd == false)
                                 {
                                     attributes &= ~FileAttributes.Hidden;
                                 }
                             }else{
-                                if (identifier)
+                                if (isAdd)
                                 {
                                     attributes |= FileAttributes.Hidden;
                                 }
@@ -87,12 +87,12 @@ namespace FileIOControl
                         case 'S':
                             if ((attributes & FileAttributes.System) == FileAttributes.System)
                             {
-                                if (identifier == false)
+                                if (isAdd == false)
                                 {
                                     attributes &= ~FileAttributes.System;
                                 }
                             }else{
-                                if (identifier)
+                                if (isAdd)
                                 {
                                     attributes |= FileAttributes.System;
                                 }
@@ -101,12 +101,12 @@ namespace FileIOControl
                         case 'A':
                             if ((attributes & FileAttributes.Archive) == FileAttributes.Archive)
                             {
-                                if (identifier == false)
+                                if (isAdd == false)
                                 {
                                     attributes &= ~FileAttributes.Archive;
                                 }
                             }else{
-                                if (identifier)
+                                if (isAdd)
                                 {
                                     attributes |= FileAttributes.Archive;
                                 }

@@ -85,10 +85,10 @@ namespace FileIOControl
                 Success = true;
             } catch (Exception ex) {
                 // This HResult is the one .NET assigns to IOException; its message is passed to
-                // AlsAlc to map to specific error codes.
+                // SetPDFErrorMessage to map to specific error codes.
                 if (ex.HResult == -2146232800)
                 {
-                    AlsAlc(ex.Message, infilepath);
+                    SetPDFErrorMessage(ex.Message, infilepath);
                 }else{
                     CommonControl.Common.Errmsg = ex.Message;
                     CommonControl.Common.SetLastError();
@@ -354,7 +354,7 @@ namespace FileIOControl
             } catch (Exception ex) {
                 if (ex.HResult == -2146232800)
                 {
-                    AlsAlc(ex.Message, inFileName);
+                    SetPDFErrorMessage(ex.Message, inFileName);
                 }else{
                     CommonControl.Common.Errmsg = ex.Message;
                     CommonControl.Common.SetLastError();
@@ -371,7 +371,7 @@ namespace FileIOControl
         /// Maps known iTextSharp message texts to fixed error codes with the file name; other
         /// messages are stored as a general error.
         /// </summary>
-        private static void AlsAlc(string msg, string fname)
+        private static void SetPDFErrorMessage(string msg, string fname)
         {
             if (msg.IndexOf("PDF header signature not found") >= 0)
             {
@@ -430,7 +430,7 @@ namespace FileIOControl
             } catch (Exception ex) {
                 if (ex.HResult == -2146232800)
                 {
-                    AlsAlc(ex.Message, outfilepath);
+                    SetPDFErrorMessage(ex.Message, outfilepath);
                 }else{
                     CommonControl.Common.Errmsg = ex.Message;
                     CommonControl.Common.SetLastError();

@@ -940,7 +940,7 @@ namespace PersonalNoManager
             return retCnt;
         }
 
-        public static bool ShowPDFFIle(string aSzFileName, string aSzPassword ="", bool abHistoryFlg = false)
+        public static bool ShowPDFFile(string aSzFileName, string aSzPassword ="", bool abHistoryFlg = false)
         {
             bool ret = false;
 

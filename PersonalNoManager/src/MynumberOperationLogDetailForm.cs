@@ -470,7 +470,7 @@ namespace PersonalNoManager
         {
             // The same outFileName serves both buttons. Here it is opened as a PDF using the
             // stored password.
-            ClassCommon.ShowPDFFIle(outFileName, pdfPassword, true);
+            ClassCommon.ShowPDFFile(outFileName, pdfPassword, true);
 
         }
     }

@@ -370,7 +370,7 @@ namespace PersonalNoManager
             string[] arrBftStr;
 
             /* 操作後データの設定 */
-            szBbuf = GetTargetSgtringValue(iAftIndex, aSzDetail);
+            szBbuf = GetTargetStringValue(iAftIndex, aSzDetail);
             // The after-data fields are comma-separated. A comma inside a field value would shift
             // every later field.
             arrAndStr = szBbuf.Split(',');
@@ -379,7 +379,7 @@ namespace PersonalNoManager
             /* 操作前データの設定 */
             if (aOpeMode == enumOpeModeType.updMode)
             {
-                szBbuf = GetTargetSgtringValue(iBefIndex, aSzDetail);
+                szBbuf = GetTargetStringValue(iBefIndex, aSzDetail);
                 arrBftStr = szBbuf.Split(',');
                 aBefObj = ClassCommon.ChgLogDataToPersonalNoManager(arrBftStr);
             }
@@ -390,7 +390,7 @@ namespace PersonalNoManager
             {
                 // For a delete, the file marker is optional. The path stays empty when the marker
                 // is missing.
-                aSzOutFilePath = GetTargetSgtringValue(iOFileIndex, aSzDetail);
+                aSzOutFilePath = GetTargetStringValue(iOFileIndex, aSzDetail);
             }
 
             //PDF暗号パス、出力ファイル名を取得
@@ -398,7 +398,7 @@ namespace PersonalNoManager
             {
                 string szDec = "";
 
-                aSzPDFPsw = GetTargetSgtringValue(iKeyIndex, aSzDetail);
+                aSzPDFPsw = GetTargetStringValue(iKeyIndex, aSzDetail);
                 // Commas are removed before decryption. If the text is empty or decryption fails,
                 // the stored text is returned unchanged.
                 aSzPDFPsw = aSzPDFPsw.Replace(",", "") ;        //区切文字で分割された場合の考慮
@@ -407,17 +407,17 @@ namespace PersonalNoManager
                 {
                     aSzPDFPsw = szDec;
                 }
-                aSzOutFilePath = GetTargetSgtringValue(iOFileIndex, aSzDetail);
+                aSzOutFilePath = GetTargetStringValue(iOFileIndex, aSzDetail);
             }
     
             return true;
         }
         #endregion
 
-        #region GetTargetSgtringValue
+        #region GetTargetStringValue
 
         /* ===========================================================================
-        ' 関　　数：GetTargetSgtringValue()
+        ' 関　　数：GetTargetStringValue()
         ' 
         ' 　　　　　文字列から、指定された条件の値を取得する
         '
@@ -425,7 +425,7 @@ namespace PersonalNoManager
         '           aszParmString- 文字列
         ' 戻り値　：条件を満たす文字列の値（パラメータ文字列が空の場合は空）
         '=========================================================================== */
-        private string GetTargetSgtringValue(int aiIndex, string aszParmString)
+        private string GetTargetStringValue(int aiIndex, string aszParmString)
         {
             string szValue = "";
 

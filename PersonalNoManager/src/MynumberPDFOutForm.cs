@@ -665,7 +665,7 @@ namespace PersonalNoManager
                 , MessageBoxIcon.Information
                 , MessageBoxDefaultButton.Button2))
                 {
-                    ClassCommon.ShowPDFFIle(szDispOutFileName, szSecPWD, false);
+                    ClassCommon.ShowPDFFile(szDispOutFileName, szSecPWD, false);
                 }
 
             // 正常終了
@@ -782,19 +782,19 @@ namespace PersonalNoManager
         /// </summary>
         private void button_RefOutputPDFOutDir_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog FileOpenDialog = new FolderBrowserDialog();
+            FolderBrowserDialog folderdlg = new FolderBrowserDialog();
 
             //ダイアログのタイトルを指定する
-            FileOpenDialog.Description = "PDF出力先のフォルダを指定してください。";
+            folderdlg.Description = "PDF出力先のフォルダを指定してください。";
 
             //ダイアログを表示するフォルダを指定する
             //デフォルトでカレントディレクトリを表示するようにする
-            FileOpenDialog.SelectedPath = Directory.GetCurrentDirectory() + @"\pdf";
+            folderdlg.SelectedPath = Directory.GetCurrentDirectory() + @"\pdf";
 
-            if (FileOpenDialog.ShowDialog(this) == DialogResult.OK)
+            if (folderdlg.ShowDialog(this) == DialogResult.OK)
             {
                 // 選択フォルダをテキストボックスに反映
-                this.textBox_OutPDFFileOutFolder.Text = FileOpenDialog.SelectedPath;
+                this.textBox_OutPDFFileOutFolder.Text = folderdlg.SelectedPath;
             }
         }
 
