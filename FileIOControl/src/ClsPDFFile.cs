@@ -131,14 +131,11 @@ namespace FileIOControl
 				return false;
 			}
 			
-			string strInFileName = inFileName;
-			string strOutFileName = outFileName;
-
             PdfReader reader = null;
             try
             {
-            	reader = new PdfReader(strInFileName);
-            	using (FileStream outputStream = new FileStream(strOutFileName, FileMode.Create, FileAccess.Write, FileShare.None))
+            	reader = new PdfReader(inFileName);
+            	using (FileStream outputStream = new FileStream(outFileName, FileMode.Create, FileAccess.Write, FileShare.None))
             	{
 					using (PdfStamper stamper = new PdfStamper(reader, outputStream))
 					{
@@ -297,7 +294,7 @@ namespace FileIOControl
 										// With a non-zero Space and left alignment, each character
 										// is drawn separately, Space points apart: for X=100 and
 										// Space=12, "123" goes at 100, 112 and 124.
-										if (iSpace != 0 && iAlignType == (int)PdfContentByte.ALIGN_LEFT)
+										if (iSpace != 0 && iAlignType == PdfContentByte.ALIGN_LEFT)
 										{
 											//一文字スペース
 											iLoop = tmpData.Length;

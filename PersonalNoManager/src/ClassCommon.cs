@@ -147,7 +147,7 @@ namespace PersonalNoManager
             string szFolderpath = GetProgramFolderPath();
             string szAfterpath = @"\" + PDF_MANUALFILENAME;
 
-            return szFolderpath + szAfterpath ?? "";
+            return szFolderpath + szAfterpath;
         }
 
         #region Read
@@ -331,7 +331,7 @@ namespace PersonalNoManager
         /// <returns></returns>
         public static bool IsExternalKey()
         {
-            return Convert.ToBoolean(Program.BscSet.ExternalKey);
+            return Program.BscSet.ExternalKey;
         }
 
         /// <summary>
@@ -701,7 +701,6 @@ namespace PersonalNoManager
                         , (UInt32)FileSystemNameBuffer.Capacity
                         );
 
-            serialNumber = (uint)Math.Abs((long)serialNumber);
             return serialNumber.ToString();
         }
 
@@ -734,9 +733,9 @@ namespace PersonalNoManager
 
             for (int i = 0; i < list.Count(); i++)
             {
-                if (GetSerialNo(list[i].ToString()).Equals(SerialNo))
+                if (GetSerialNo(list[i]).Equals(SerialNo))
                 {
-                    drive = list[i].ToString();
+                    drive = list[i];
                     break;
                 }
             }
@@ -752,7 +751,7 @@ namespace PersonalNoManager
             bool ret = false;
             BasicSettings bas = Program.BscSet;
 
-            if (Convert.ToBoolean(bas.ExternalKey) 
+            if (bas.ExternalKey 
                 && GetExternalDriveList(bas.ExtSerialNo) != null)
             {
                 ret = true;
@@ -948,7 +947,7 @@ namespace PersonalNoManager
             if (!string.IsNullOrEmpty(aSzPassword))
             {
                 string szMsg = "PDFファイル表示には、設定画面で設定されたパスワードが必要となっています。\n\n"
-                            + "以下のパスワードを入力してください。\n" + aSzPassword ?? "";
+                            + "以下のパスワードを入力してください。\n" + aSzPassword;
                 if (abHistoryFlg)
                 {
                     szMsg += "\n\n【ご注意】\n"
@@ -987,8 +986,7 @@ namespace PersonalNoManager
             else
             {
                 ShowErrorMessage("以下の出力済みPDFファイルがみつかりませんでした。\n"
-                            + aSzFileName + "\n\n―原因―\n出力済みPDFファイルが削除(移動)された可能性があります。"
-                                ?? "");
+                            + aSzFileName + "\n\n―原因―\n出力済みPDFファイルが削除(移動)された可能性があります。");
             }
             return ret;
         }

@@ -160,7 +160,7 @@ namespace PersonalNoManager
 
                     label_Name.Text = GetShowNameString(iMaxDetail, aftObj.Name, label_Name);
                     label_MyNumber.Text = aftObj.MyNumber;
-                    label_Confirm.Text = ((enumConfirmationType)Convert.ToInt32(aftObj.ConfirmationType)).ToEnumConfirmationTypeName();
+                    label_Confirm.Text = ((enumConfirmationType)aftObj.ConfirmationType).ToEnumConfirmationTypeName();
                     label_ImageFilePath.Text = aftObj.PictureFile;
 
 
@@ -192,7 +192,7 @@ namespace PersonalNoManager
                     groupBox_Detail.Text = "操作詳細内容[修正前]";
                     label_Name.Text = GetShowNameString(iMaxDetail, aBefObj.Name, label_Name);
                     label_MyNumber.Text = aBefObj.MyNumber;
-                    label_Confirm.Text = ((enumConfirmationType)Convert.ToInt32(aBefObj.ConfirmationType)).ToEnumConfirmationTypeName();
+                    label_Confirm.Text = ((enumConfirmationType)aBefObj.ConfirmationType).ToEnumConfirmationTypeName();
                     label_ImageFilePath.Text = aBefObj.PictureFile;
 
                     groupBox_After.Text = "操作詳細内容[修正後]";
@@ -234,7 +234,7 @@ namespace PersonalNoManager
 
                     label_UpdAft_Name.Text = GetShowNameString(iMaxDetail, aftObj.Name, label_UpdAft_Name);
                     label_UpdAft_MyNumber.Text = aftObj.MyNumber;
-                    label_UpdAft_Confirm.Text = ((enumConfirmationType)Convert.ToInt32(aftObj.ConfirmationType)).ToEnumConfirmationTypeName();
+                    label_UpdAft_Confirm.Text = ((enumConfirmationType)aftObj.ConfirmationType).ToEnumConfirmationTypeName();
                     label_UpdAft_ImageFilePath.Text = aftObj.PictureFile;
 
                     foreach (PersonalNoAppendDetailInfo setAppendDetail in aftObj.AppendDetail)
@@ -435,7 +435,7 @@ namespace PersonalNoManager
                 {
                     isNG = true;
                     errMsg = "対象の個人番号廃棄証明書ファイルがみつかりませんでした。\n"
-                             + outFileName + "\n\n―原因―\nファイルが削除(移動)された可能性があります。" ?? "";
+                             + outFileName + "\n\n―原因―\nファイルが削除(移動)された可能性があります。";
                 }
             }
 
@@ -451,7 +451,7 @@ namespace PersonalNoManager
                 catch (System.ComponentModel.Win32Exception)
                 {
                     isNG = true;
-                    errMsg = "以下のファイル表示に失敗しました。\n" + outFileName ?? "";
+                    errMsg = "以下のファイル表示に失敗しました。\n" + outFileName;
                 }
             }
 

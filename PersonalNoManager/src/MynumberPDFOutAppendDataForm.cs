@@ -48,14 +48,14 @@ namespace PersonalNoManager
             {
                 honorific = "";
             }
-            string formName = aBfModel.Formname.ToString();
+            string formName = aBfModel.Formname;
             int maxFormNameLength = 30;
             // Long form names are cut for the label and kept whole in the tooltip: a 45-character
             // name shows its first 30 characters plus "…".
             if (formName.Length > maxFormNameLength)
             {
                 clsToolTip.SetToolTip(label_Info, aBfModel.Formname);
-                formName = aBfModel.Formname.ToString().Substring(0, maxFormNameLength) + "…";
+                formName = aBfModel.Formname.Substring(0, maxFormNameLength) + "…";
             }
             label_Info.Text = "選択された帳票(" + formName + ")に";
             label_UserInfo.Text = aPdInfo.Name + honorific + "の" + ClassCommonExtend.ToEnumActionModeTypeName(aActionMode) + "の他に、";
@@ -145,7 +145,7 @@ namespace PersonalNoManager
             {
                 for (int i = 0; i < CtlTextBoxArray.Count; i++)
                 {
-                    uint controlKeyNo = 0u;
+                    uint controlKeyNo = 0;
                     string itemName = "";
                     // Empty entries are never checked.
                     if (string.IsNullOrEmpty(CtlTextBoxArray[i].Text))
@@ -284,7 +284,7 @@ namespace PersonalNoManager
                 }
             }
             // savedVersion holds the first mismatching version found.
-            if (versionMismatch && MessageBox.Show("帳票ドキュメントが一致していません。\nリリース時の帳票定義バージョン : " + releaseVersion + "\nユーザ保存時の帳票バージョン : " + savedVersion + "\n正しく値がセットされない場合がありますが、続行しますか？" ?? "", "エラー情報表示画面", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes)
+            if (versionMismatch && MessageBox.Show("帳票ドキュメントが一致していません。\nリリース時の帳票定義バージョン : " + releaseVersion + "\nユーザ保存時の帳票バージョン : " + savedVersion + "\n正しく値がセットされない場合がありますが、続行しますか？", "エラー情報表示画面", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes)
             {
                 return;
             }

@@ -81,7 +81,7 @@ namespace PersonalNoManager
 
             // PDFパスワード使用有無メッセージの有無を設定
             this.label_PDFPasswordUseInfo.ForeColor = System.Drawing.Color.Red;
-            this.label_PDFPasswordUseInfo.Text = "※現在の設定では、この画面で出力されるPDFファイルにパスワードの設定がされません。"+Environment.NewLine+"情報漏洩対策の為にも、[設定]画面のセキュリティ設定項目でパスワードを設定するようにしてください。" ?? "";
+            this.label_PDFPasswordUseInfo.Text = "※現在の設定では、この画面で出力されるPDFファイルにパスワードの設定がされません。"+Environment.NewLine+"情報漏洩対策の為にも、[設定]画面のセキュリティ設定項目でパスワードを設定するようにしてください。";
             // The warning stays visible only while PDF passwords are turned off in settings.
             if (Program.BscSet.PDFPasswordKind)
             {
@@ -345,7 +345,7 @@ namespace PersonalNoManager
                     
                     case 0:
                         // 「同じフォルダ」の場合
-                        szDispOutFileName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) ?? "";
+                        szDispOutFileName = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                         break;
                     case 1:
                         // 「指定したフォルダ」の場合
@@ -406,7 +406,7 @@ namespace PersonalNoManager
 
 できれば、他の出力ファイル名に変更されることを推奨します。
 
-上書き出力を強行されますか？" ?? "";
+上書き出力を強行されますか？";
 
 
                 // Defaults to No. Declining returns quietly, with no error message and the dialog
@@ -443,7 +443,7 @@ namespace PersonalNoManager
 
 
 
-実行しても宜しいですか？" ?? "";
+実行しても宜しいですか？";
 
             // Defaults to No. Declining returns without writing anything.
             if (DialogResult.Yes != 
@@ -891,7 +891,7 @@ namespace PersonalNoManager
                             case enumAttribType.myNumber:
                                 // The person's own number is written as a string and is padded
                                 // later on output.
-                                ostrObj.Data = this.pdInfo.MyNumber.ToString();
+                                ostrObj.Data = this.pdInfo.MyNumber;
                                 break;
                             // 氏名
                             case enumAttribType.myName:
@@ -998,8 +998,7 @@ namespace PersonalNoManager
 " + "  " + retUrl
         +  @"
 
-上記ウェブサイトを参照しますか？"
-                            ?? "";
+上記ウェブサイトを参照しますか？";
                         if (DialogResult.Yes
                             == MessageBox.Show(
                                     szDocRegRefMsg
@@ -1044,8 +1043,7 @@ namespace PersonalNoManager
             {
                 // 列挙式に被扶養者キーを変換
                 enumIncidentalAttributeType tmpEumAttribKey
-                    = (enumIncidentalAttributeType)Enum.ToObject(typeof(enumIncidentalAttributeType)
-                        , this.pdInfo.AppendDetail[wIntCnt].AppendType);
+                    = (enumIncidentalAttributeType)this.pdInfo.AppendDetail[wIntCnt].AppendType;
 
                 // 被扶養者情報オブジェクトを取得
                 PersonalNoDetailInfo PnfObj = ClassCommon.GetPersonalNoDataInfoByKeyNo(
