@@ -897,12 +897,12 @@ namespace PersonalNoManager
         }
 
         /// <summary>
-        /// アプリ終了ログ(後始末)
+        /// ログイン操作ログ
         /// </summary>
         public static void OutLoginOperation()
         {
             ClassCommon.SetClsLogCtlInitValue(); // ログ出力準備
-            LogControl.ClsLogCtl.LogWriteOpe(3, "", "", "", "");
+            LogControl.ClsLogCtl.LogWriteOpe(LogControl.ClsLogCtl.CT_LOGIN, "", "", "", "");
         }
         #endregion
 

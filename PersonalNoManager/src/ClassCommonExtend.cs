@@ -56,7 +56,7 @@ namespace PersonalNoManager
         public static string ToEnumOpeModeTypeName(this enumOpeModeType type)
         {
             string[] enumName = { "追加", "修正", "削除", "参照", "利用(PDF出力)"};
-            return enumName[(int)type - 5];
+            return enumName[type - enumOpeModeType.addMode];
         }
 
         // enumで列挙した要素名を文字列化

@@ -74,13 +74,13 @@ namespace PersonalNoManager
         {
             // Marks the link visited so its colour changes once it has been opened.
             linkLabel_KokuzeiSite.LinkVisited = true;
-            System.Diagnostics.Process.Start("http://www.nta.go.jp/mynumberinfo/index.htm");
+            System.Diagnostics.Process.Start(ClassCommon.PDF_NATIONALTAXAGENCY_URL);
         }
 
         private void linkLabel_KouseiSite_MouseClick(object sender, MouseEventArgs e)
         {
             linkLabel_KouseiSite.LinkVisited = true;
-            System.Diagnostics.Process.Start("http://www.mhlw.go.jp/stf/seisakunitsuite/bunya/0000062603.html");
+            System.Diagnostics.Process.Start(ClassCommon.PDF_MINISTRYOFHEALTH_URL);
         }
         private void linkLabel_Inquiry_MouseClick(object sender, MouseEventArgs e)
         {

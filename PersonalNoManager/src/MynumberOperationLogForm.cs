@@ -67,7 +67,7 @@ namespace PersonalNoManager
             comboBox_ShowMode.Items.Add(ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.mynumber) + "情報のみ");
             comboBox_ShowMode.Items.Add(ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.companyNo) + "情報のみ");
             comboBox_ShowMode.Items.Add(ClassCommonExtend.ToEnumActionModeTypeName(enumActionModeType.both) + "情報");
-            comboBox_ShowMode.SelectedIndex = 2;
+            comboBox_ShowMode.SelectedIndex = (int)enumActionModeType.both;
 
             if (mainModeType != enumActionModeType.both)
             {

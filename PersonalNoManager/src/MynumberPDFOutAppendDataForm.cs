@@ -43,8 +43,8 @@ namespace PersonalNoManager
             checkBox_CoincidentOutput.Visible = false;
             enumActionModeType aActionMode = (enumActionModeType)aPdInfo.PrCoKind;
             string honorific = "さん";
-            // The honorific is added only when the person's kind is the enum's zero value.
-            if (aActionMode != 0)
+            // The honorific is added only when the person's kind is mynumber.
+            if (aActionMode != enumActionModeType.mynumber)
             {
                 honorific = "";
             }
@@ -170,9 +170,9 @@ namespace PersonalNoManager
                     {
                         continue;
                     }
-                    // Attribute value 11 looks up by name. The other support attribute looks up by
+                    // supportname looks up by name. The other support attribute looks up by
                     // number.
-                    if (bfModel.Ostr[i].AttribType == 11)
+                    if (attribType == enumAttribType.supportname)
                     {
                         itemName = "個人名";
                         controlKeyNo = ClassCommon.GetPersonalNoDataInfoByName(CtlTextBoxArray[i].Text);

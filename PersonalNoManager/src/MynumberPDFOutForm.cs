@@ -105,7 +105,7 @@ namespace PersonalNoManager
             this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.Pension));
             this.comboBox_OuPDFType.Items.Add(ClassCommonExtend.ToEnumOuPDFTypeName(enumOuPDFType.EmploymentInsurance));
             // Index 0 is "none", which shows all form types.
-            this.comboBox_OuPDFType.SelectedIndex = 0;    // 最初はnoneを選択
+            this.comboBox_OuPDFType.SelectedIndex = (int)enumOuPDFType.none;    // 最初はnoneを選択
 
             // 入力PDFタイプを設定
             this.comboBox_PDFInputType.Items.Add(ClassCommonExtend.ToEnumOuPDFSourceTypeName(enumOuPDFSourceType.Auto));
@@ -113,7 +113,7 @@ namespace PersonalNoManager
             // The input-type, folder-type and name-rule combos react only to
             // SelectionChangeCommitted, which does not fire when SelectedIndex is set in code. The
             // dependent controls are therefore set by the explicit calls that follow.
-            this.comboBox_PDFInputType.SelectedIndex = 0;    // 最初は自動として初期化
+            this.comboBox_PDFInputType.SelectedIndex = (int)enumOuPDFSourceType.Auto;    // 最初は自動として初期化
 
             // 入力PDF指定テキストボックスを非活性へ
             this.setPDFInputTypeDispItems();
@@ -122,12 +122,12 @@ namespace PersonalNoManager
             this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtend.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.Auto));
             this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtend.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.Addname));
             this.comboBox_OutPDFFilenameRuleType.Items.Add(ClassCommonExtend.ToEnumOuPDFNameRulesTypeName(enumOuPDFNameRulesType.FreeName));
-            this.comboBox_OutPDFFilenameRuleType.SelectedIndex = 0;    // 最初は自動として初期化
+            this.comboBox_OutPDFFilenameRuleType.SelectedIndex = (int)enumOuPDFNameRulesType.Auto;    // 最初は自動として初期化
 
             // 出力PDFファイルのフォルダ出力先を設定
             this.comboBox_OutPDFFileFolderType.Items.Add(ClassCommonExtend.ToEnumOuPDFFolderRulesTypeName(enumOuPDFFolderRulesType.same));
             this.comboBox_OutPDFFileFolderType.Items.Add(ClassCommonExtend.ToEnumOuPDFFolderRulesTypeName(enumOuPDFFolderRulesType.userSetting));
-            this.comboBox_OutPDFFileFolderType.SelectedIndex = 0;    // 最初は同じフォルダとして初期化
+            this.comboBox_OutPDFFileFolderType.SelectedIndex = (int)enumOuPDFFolderRulesType.same;    // 最初は同じフォルダとして初期化
 
             // 出力PDFファイルのフォルダ出力先が指定不可か指定可能かの切り分け
             this.setOutPDFFileFolderTypeDispItems();
@@ -152,7 +152,7 @@ namespace PersonalNoManager
                 // A type index of 0 ("none") or below turns the type filter off. Otherwise
                 // FormnameClassified must equal the displayed type name exactly.
                 if (
-                    (0 >= this.comboBox_OuPDFType.SelectedIndex
+                    ((int)enumOuPDFType.none >= this.comboBox_OuPDFType.SelectedIndex
                     || wBfModelObj.FormnameClassified.Equals(this.comboBox_OuPDFType.SelectedItem.ToString()))
                     )
                 {
@@ -228,7 +228,7 @@ namespace PersonalNoManager
 
             // 入力PDF指定タイプチェック
             if (!errorFlag
-                && this.comboBox_PDFInputType.SelectedIndex == 1)
+                && this.comboBox_PDFInputType.SelectedIndex == (int)enumOuPDFSourceType.Manual)
             {
                 // 手動入力設定の場合
                 if (this.textBox_ResPDFFile.TextLength == 0)
@@ -249,7 +249,7 @@ namespace PersonalNoManager
 
             // 出力ファイルのフォルダ出力先チェック
             if (!errorFlag
-                && this.comboBox_OutPDFFileFolderType.SelectedIndex == 1)
+                && this.comboBox_OutPDFFileFolderType.SelectedIndex == (int)enumOuPDFFolderRulesType.userSetting)
             {
                 // ユーザー指定の場合
                 if (this.textBox_OutPDFFileOutFolder.TextLength == 0)
@@ -268,7 +268,7 @@ namespace PersonalNoManager
 
             // 出力PDFファイルの名称ルールチェック
             if (!errorFlag
-                && this.comboBox_OutPDFFilenameRuleType.SelectedIndex == 2
+                && this.comboBox_OutPDFFilenameRuleType.SelectedIndex == (int)enumOuPDFNameRulesType.FreeName
                 && this.textBox_OutPDFOutFileName.TextLength == 0)
             {
                 // フリー名称入力の場合
@@ -307,7 +307,7 @@ namespace PersonalNoManager
                 switch (this.comboBox_PDFInputType.SelectedIndex)
                 {
                     // 自動
-                    case 0:
+                    case (int)enumOuPDFSourceType.Auto:
                         // Auto input reads <program folder>\PDF\<FormnameNo>.pdf. For example,
                         // FormnameNo 123 reads PDF\123.pdf. A missing file means that form's
                         // template is not installed.
@@ -330,7 +330,7 @@ namespace PersonalNoManager
                         }
                         break;
                     // 手動
-                    case 1:
+                    case (int)enumOuPDFSourceType.Manual:
                         // 入力PDF指定が「Manual」の場合
                         szInputPDFFileName = this.textBox_ResPDFFile.Text;
                         break;
@@ -343,11 +343,11 @@ namespace PersonalNoManager
                 switch (this.comboBox_OutPDFFileFolderType.SelectedIndex)
                 {
                     
-                    case 0:
+                    case (int)enumOuPDFFolderRulesType.same:
                         // 「同じフォルダ」の場合
                         szDispOutFileName = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                         break;
-                    case 1:
+                    case (int)enumOuPDFFolderRulesType.userSetting:
                         // 「指定したフォルダ」の場合
                         szDispOutFileName = this.textBox_OutPDFFileOutFolder.Text;
                         break;
@@ -357,7 +357,7 @@ namespace PersonalNoManager
                 switch (this.comboBox_OutPDFFilenameRuleType.SelectedIndex)
                 {
                     // 自動(帳票定義情報に基づいた出力帳票番号と個人番号管理番号を使用)
-                    case 0:
+                    case (int)enumOuPDFNameRulesType.Auto:
                         // Auto naming uses the form number, "_C", the management key and a
                         // yyyyMMddHHmmss timestamp. Names therefore differ for outputs made in
                         // different seconds.
@@ -365,7 +365,7 @@ namespace PersonalNoManager
                         szDispOutFileName += "_C" + pdInfo.ControlKeyNo +"_" + DateTime.Now.ToString("yyyyMMddHHmmss");
                         break;
                     // 追加名称(帳票定義情報に基づいた出力帳票番号と本人氏名を使用)
-                    case 1:
+                    case (int)enumOuPDFNameRulesType.Addname:
                         // Form number plus person name gives the same file name each time for the
                         // same form and person, which leads to the overwrite prompt below.
                         szDispOutFileName += "\\" + BfomObj.FormnameNo;
@@ -373,7 +373,7 @@ namespace PersonalNoManager
                         szDispOutFileName += pdInfo.Name;
                         break;
                     // フリー名称入力
-                    case 2:
+                    case (int)enumOuPDFNameRulesType.FreeName:
                         szDispOutFileName += "\\" + this.textBox_OutPDFOutFileName.Text;
                         break;
                 }
@@ -746,7 +746,7 @@ namespace PersonalNoManager
             switch (this.comboBox_PDFInputType.SelectedIndex)
             {
                 //自動
-                case 0:
+                case (int)enumOuPDFSourceType.Auto:
                     // Only Auto disables manual input. Any other index enables the file box and
                     // its browse button.
                     enabledFlag = false;
@@ -816,7 +816,7 @@ namespace PersonalNoManager
             // 出力ファイルのフォルダ出力先タイプ指定タイプの選択によりテキストボックスのDisabled/Enabledを切替える
             switch (this.comboBox_OutPDFFileFolderType.SelectedIndex)
             {
-                case 0:
+                case (int)enumOuPDFFolderRulesType.same:
                     enabledFlag = false;
                     break;
             }
@@ -973,11 +973,11 @@ namespace PersonalNoManager
                     // 実情に合せて参照先URLを補足する。
                     if (!bmdlobj.FormFixedStatus.Equals("確定"))
                     {
-                        string retUrl = "http://www.nta.go.jp/mynumberinfo/index.htm";
+                        string retUrl = ClassCommon.PDF_NATIONALTAXAGENCY_URL;
                         // Any definition site other than 国税庁 gets the second page.
                         if (!bmdlobj.FormSiteName.Equals("国税庁"))
                         {
-                            retUrl = "http://www.mhlw.go.jp/stf/seisakunitsuite/bunya/0000062603.html";
+                            retUrl = ClassCommon.PDF_MINISTRYOFHEALTH_URL;
                         }
                         string szDocRegRefMsg = "選択された"
                             + @"
@@ -1154,7 +1154,7 @@ namespace PersonalNoManager
             switch (this.comboBox_OutPDFFilenameRuleType.SelectedIndex)
             {
                 // フリー指定
-                case 2:
+                case (int)enumOuPDFNameRulesType.FreeName:
                     dispFlag = true;
                     break;
             }
