@@ -1145,7 +1145,7 @@ namespace PersonalNoManager
             this.Set_OutPDFFilenameRuleTypeComboBox();
         }
         /// <summary>
-        /// 出力PDFファイル名ルールを指定するコンボボックスの選択変更時に1-1.出力ファイル名指定入力欄の表示・非表示を設定
+        /// 出力PDFファイル名ルールを指定するコンボボックスの選択変更時に出力ファイル名指定入力欄の表示・非表示を設定
         /// </summary>
         private void Set_OutPDFFilenameRuleTypeComboBox()
         {

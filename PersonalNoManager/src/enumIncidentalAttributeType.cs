@@ -1,7 +1,6 @@
 namespace PersonalNoManager
 {
     /// <summary>
-    /// 要望対応（第１次 №6）
     ///  ・付随データ情報で取得されてきているデータの、より詳細なデータとして利用
     /// </summary>
     public enum enumIncidentalAttributeType
