@@ -144,7 +144,6 @@ namespace PersonalNoManager
         /// </summary>
         private void SetFormNameComboBox()
         {
-            int iLoop = 0;
             // PDF帳票定義情報にて、PDF種類に連動して、名称が部分一致するもののみにフィルタをかける。
             this.comboBox_FormName.Items.Clear();
             foreach (FileIOControl.BformModel wBfModelObj in this.bfModelObj.Businessforms)
@@ -175,9 +174,8 @@ namespace PersonalNoManager
                 }
             }
 
-            iLoop = this.comboBox_FormName.Items.Count;
             // The count shows how many forms pass both filters.
-            this.label_PDFOutDocResult.Text = "※上記絞込み指定による選択可能な以下の出力帳票名の数は、" + iLoop + "件です。";
+            this.label_PDFOutDocResult.Text = "※上記絞込み指定による選択可能な以下の出力帳票名の数は、" + this.comboBox_FormName.Items.Count + "件です。";
             // URL情報
             this.szDocRegRefUrl = "";
             this.linkLabel_DocRegRefUrl.Visible = false;
@@ -522,8 +520,7 @@ namespace PersonalNoManager
 
                                     if (0 < pad_num)
                                     {
-                                        string wTmpStr = wOstObj.Data;
-                                        wOstObj.Data = new string('0', pad_num) + wTmpStr;
+                                        wOstObj.Data = new string('0', pad_num) + wOstObj.Data;
                                     }
                                 }
                             }
